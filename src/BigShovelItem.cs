@@ -124,7 +124,7 @@ namespace Bravero.Mods.BigShovel
         /// 0.5, so the shovel wears at half the rate. A Durability of 0 would make the division
         /// unbounded.
         /// </summary>
-        public override float DurabilityRate { get { return ((float)100) / BigShovelItem.getConf().GetConfig("Durability", 100f); } }
+        public override float DurabilityRate { get { return 100f / BigShovelItem.getConf().GetConfig("Durability", 100f); } }
         public override Item RepairItem { get { return Item.Get<IronIngotItem>(); } }
         /// <summary>
         /// Read from config on every access. The default is 20 iron ingots for a full repair.
